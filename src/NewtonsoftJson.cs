@@ -9,7 +9,6 @@ namespace NewtonsoftJson
     {
         public static string GetDiskVolumeSerialNumber()
         {
-            ManagementClass m_Class = new ManagementClass("win32_NetworkAdapterConfiguration");
             ManagementObject m_Disk = new ManagementObject("win32_logicaldisk.deviceid=\"c:\"");
             m_Disk.Get();
             string VolumeSerialNumber = m_Disk.GetPropertyValue("VolumeSerialNumber").ToString();
@@ -37,8 +36,6 @@ namespace NewtonsoftJson
 
         public static string GetMd5(object text)
         {
-            text.ToString();
-
             MD5CryptoServiceProvider get_md5 = new MD5CryptoServiceProvider();
             Byte[] newStr = System.Text.Encoding.GetEncoding("utf-8").GetBytes(text.ToString());
             Byte[] md5Info = get_md5.ComputeHash(newStr);
