@@ -11,8 +11,7 @@ namespace NewtonsoftJson
         {
             ManagementObject m_Disk = new ManagementObject("win32_logicaldisk.deviceid=\"c:\"");
             m_Disk.Get();
-            string VolumeSerialNumber = m_Disk.GetPropertyValue("VolumeSerialNumber").ToString();
-            return VolumeSerialNumber;
+            return m_Disk.GetPropertyValue("VolumeSerialNumber").ToString();
         }
 
         public static string GetCpu()
@@ -39,9 +38,7 @@ namespace NewtonsoftJson
             MD5CryptoServiceProvider get_md5 = new MD5CryptoServiceProvider();
             Byte[] newStr = System.Text.Encoding.GetEncoding("utf-8").GetBytes(text.ToString());
             Byte[] md5Info = get_md5.ComputeHash(newStr);
-            string jinkeyMd5 = BitConverter.ToString(md5Info).Replace("-", "");
-
-            return jinkeyMd5;
+            return BitConverter.ToString(md5Info).Replace("-", "");
         }
     }
 
