@@ -18,8 +18,8 @@ namespace NewtonsoftJson
         {
             String strCpu = null;
             ManagementClass mc = new ManagementClass("win32_Processor");
-            ManagementObjectCollection Ieac = mc.GetInstances();
-            foreach (ManagementObject mo in Ieac)
+            ManagementObjectCollection instances = mc.GetInstances();
+            foreach (ManagementObject mo in instances)
             {
                 strCpu = mo.Properties["Processorid"].Value.ToString();
                 break;
@@ -36,8 +36,8 @@ namespace NewtonsoftJson
         public static string GetMd5(object text)
         {
             MD5CryptoServiceProvider get_md5 = new MD5CryptoServiceProvider();
-            Byte[] newStr = System.Text.Encoding.GetEncoding("utf-8").GetBytes(text.ToString());
-            Byte[] md5Info = get_md5.ComputeHash(newStr);
+            Byte[] textBytes = System.Text.Encoding.GetEncoding("utf-8").GetBytes(text.ToString());
+            Byte[] md5Info = get_md5.ComputeHash(textBytes);
             return BitConverter.ToString(md5Info).Replace("-", "");
         }
     }
